@@ -62,8 +62,6 @@ namespace System.Windows.Interop
                 case RadGridView gridView:
                     object[] rows = gridView.ItemsSource.Cast<object>().ToArray();
                     Console.WriteLine("Grid: {0} rows", rows.Length);
-                    if (rows.Length == 0)
-                        break;
                     PropertyInfo[] columns = rows[0].GetType().GetProperties();
                     Console.WriteLine(string.Join("\t", columns.Select(c => c.Name)));
                     foreach (object row in rows)
