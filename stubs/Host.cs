@@ -27,7 +27,7 @@ namespace System.Windows.Interop
         public static void Start(Application app)
         {
             Raise(app, app.RaiseStartup);
-            Raise(app, () => app.RootVisual.RaiseLoaded());
+            Raise(app, () => app.RootVisual?.RaiseLoaded());
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace System.Windows.Interop
                     foreach (FrameworkElement child in grid.Children)
                         Print(child);
                     break;
-                case RadGridView gridView:
+                case RadGridView gridView when gridView.ItemsSource != null:
                     object[] rows = gridView.ItemsSource.Cast<object>().ToArray();
                     Console.WriteLine("Grid: {0} rows", rows.Length);
                     PropertyInfo[] columns = rows[0].GetType().GetProperties();
@@ -67,7 +67,7 @@ namespace System.Windows.Interop
                     foreach (object row in rows)
                         Console.WriteLine(string.Join("\t", columns.Select(c => c.GetValue(row))));
                     break;
-                case RadChart chart:
+                case RadChart chart when chart.ItemsSource != null:
                     List<List<DataPoint>> series = chart.Series;
                     for (int i = 0; i < chart.SeriesMappings.Count; i++)
                     {
