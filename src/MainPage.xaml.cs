@@ -27,18 +27,18 @@ namespace BISampleApplication
         {
             xRadGrid.ItemsSource = GetOrders();
             //load chart
-            SeriesMapping maplb = new SeriesMapping();
+            SeriesMapping seriesMapping = new SeriesMapping();
             // Item labels and tooltips show each point's amount directly on the chart.
             ScatterSeriesDefinition scatterDefinition = new ScatterSeriesDefinition() { ShowItemLabels=true,ShowItemToolTips=true   };
-            maplb.SeriesDefinition = scatterDefinition;
+            seriesMapping.SeriesDefinition = scatterDefinition;
 
-            // Despite the variable names, amount goes on the value axis and salesID on the
-            // category axis, giving one column of points per salesperson.
-            ItemMapping x = new ItemMapping("amount", DataPointMember.YValue);
-            ItemMapping y = new ItemMapping("salesID", DataPointMember.XCategory);
-            maplb.ItemMappings.Add(x);
-            maplb.ItemMappings.Add(y);
-            xRadChart.SeriesMappings.Add(maplb);
+            // Amount goes on the value axis and salesID on the category axis, giving one column
+            // of points per salesperson.
+            ItemMapping amountMapping = new ItemMapping("amount", DataPointMember.YValue);
+            ItemMapping salesIDMapping = new ItemMapping("salesID", DataPointMember.XCategory);
+            seriesMapping.ItemMappings.Add(amountMapping);
+            seriesMapping.ItemMappings.Add(salesIDMapping);
+            xRadChart.SeriesMappings.Add(seriesMapping);
             // GetOrders builds a fresh collection with new random amounts on every call.
             xRadChart.ItemsSource = GetOrders();
         }
