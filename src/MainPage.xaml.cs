@@ -49,7 +49,7 @@ namespace BISampleApplication
         /// </summary>
         public ObservableCollection<Order> GetOrders()
         {
-            ObservableCollection<Order> OE = new ObservableCollection<Order>();
+            ObservableCollection<Order> orders = new ObservableCollection<Order>();
             // A new Random is created for each call to this method.
             Random r = new Random();
             for (int i = 0; i < 10; i++)
@@ -62,14 +62,14 @@ namespace BISampleApplication
                     o.salesID = s;
                     // NextDouble is in [0, 1), so amounts fall in [0, 1000).
                     o.amount = r.NextDouble()*1000;
-                    OE.Add(o);
+                    orders.Add(o);
 
                 }
  
  
             }
 
-            return OE;
+            return orders;
 
         }
 
@@ -78,7 +78,7 @@ namespace BISampleApplication
         /// </summary>
         public ObservableCollection<Customer> GetCustomers()
         {
-            ObservableCollection<Customer> C = new ObservableCollection<Customer>();
+            ObservableCollection<Customer> customers = new ObservableCollection<Customer>();
             for (int i = 0; i < 50; i++)
             {
                 Customer cust = new Customer();
@@ -99,25 +99,25 @@ namespace BISampleApplication
                     cust.myorders.Add(myorder);
 
                 }
-                C.Add(cust);
+                customers.Add(cust);
             }
-            return C;
+            return customers;
         }
 
         public ObservableCollection<SalesPerson> GetSalesPeople()
         {
-            ObservableCollection<SalesPerson> SP = new ObservableCollection<SalesPerson>();
+            ObservableCollection<SalesPerson> salesPeople = new ObservableCollection<SalesPerson>();
             // Builds 25 salespeople with ids 0..24.
             for (int i = 0; i < 25; i++)
             {
-                SalesPerson y = new SalesPerson();
-                y.id = i;
-                y.name = "Carl from Section " + i.ToString();
+                SalesPerson salesPerson = new SalesPerson();
+                salesPerson.id = i;
+                salesPerson.name = "Carl from Section " + i.ToString();
                 // Even ids get North and odd ids get South.
-                y.region = i % 2 == 0 ? "North" : "South";
-                SP.Add(y);
+                salesPerson.region = i % 2 == 0 ? "North" : "South";
+                salesPeople.Add(salesPerson);
             }
-            return SP;
+            return salesPeople;
             
         }
     }
